@@ -25,6 +25,7 @@ namespace EmissaoEtiquetaMilafen
                 _printDocument.PrinterSettings.Copies = (short)numCopias.Value;
                 _printDocument.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
                 AplicarPapelPersonalizado();
+                PrintController controladorImpressao = _printDocument.PrintController;
                 using (PrintPreviewDialog preview = new PrintPreviewDialog())
                 {
                     preview.Document = _printDocument;
@@ -32,6 +33,8 @@ namespace EmissaoEtiquetaMilafen
                     preview.Height = 700;
                     preview.ShowDialog();
                 }
+                // a visualização do Mono deixa o documento com o controlador dela; o Imprimir volta a usar a impressora
+                _printDocument.PrintController = controladorImpressao;
             }
             catch (Exception ex)
             {
