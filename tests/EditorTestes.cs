@@ -43,10 +43,9 @@ namespace EmissaoEtiquetaMilafen.Testes
                     Assert.Same(tela.Selecionado, tela.Controle<ListBox>("lstItens").SelectedItem);
                 }
 
-                ListBox lista = tela.Controle<ListBox>("lstItens");
                 Assert.Equal(new[] { "1. Texto: NOVO TEXTO", "2. Campo: Descricao", "3. Campo: DescricaoResumida", "4. Campo: Preco",
                     "5. Campo: PrecoPromocao", "6. Campo: PrecoPrazo", "7. Campo: CodigoProduto", "8. Código de Barras",
-                    "9. Linha", "10. Retângulo" }, lista.Items.Cast<object>().Select(i => i.ToString()));
+                    "9. Linha", "10. Retângulo" }, tela.Camadas);
 
                 var itens = tela.Itens;
                 Assert.True(itens[3].Negrito);
@@ -84,18 +83,18 @@ namespace EmissaoEtiquetaMilafen.Testes
                 Assert.Equal("1. Texto: NOVO TEXTO", lista.Items[0].ToString());
 
                 tela.Clicar("btnDescerItem");
-                Assert.Equal(new[] { "1. Campo: Preco", "2. Texto: NOVO TEXTO", "3. Linha" }, lista.Items.Cast<object>().Select(i => i.ToString()));
+                Assert.Equal(new[] { "1. Campo: Preco", "2. Texto: NOVO TEXTO", "3. Linha" }, tela.Camadas);
                 Assert.Equal(1, lista.SelectedIndex);
 
                 lista.SelectedIndex = 2;
                 tela.Clicar("btnDescerItem");
                 Assert.Equal("3. Linha", lista.Items[2].ToString());
                 tela.Clicar("btnSubirItem");
-                Assert.Equal(new[] { "1. Campo: Preco", "2. Linha", "3. Texto: NOVO TEXTO" }, lista.Items.Cast<object>().Select(i => i.ToString()));
+                Assert.Equal(new[] { "1. Campo: Preco", "2. Linha", "3. Texto: NOVO TEXTO" }, tela.Camadas);
 
                 lista.SelectedIndex = 1;
                 tela.Clicar("btnRemoverItem");
-                Assert.Equal(new[] { "1. Campo: Preco", "2. Texto: NOVO TEXTO" }, lista.Items.Cast<object>().Select(i => i.ToString()));
+                Assert.Equal(new[] { "1. Campo: Preco", "2. Texto: NOVO TEXTO" }, tela.Camadas);
                 Assert.Null(tela.Selecionado);
                 Assert.False(tela.Controle<NumericUpDown>("numItemX").Enabled);
                 Assert.False(tela.Controle<Button>("btnRemoverItem").Enabled);

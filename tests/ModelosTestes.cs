@@ -208,7 +208,7 @@ namespace EmissaoEtiquetaMilafen.Testes
                 Assert.Equal("Etiquetas", tela.Controle<ComboBox>("cmbImpressora").SelectedItem);
                 Assert.Equal("2 · Média", tela.Controle<Label>("lblIntensidade").Text);
                 Assert.Equal(new[] { "1. Texto: PROMO", "2. Campo: Preco", "3. Retângulo" },
-                    tela.Controle<ListBox>("lstItens").Items.Cast<object>().Select(i => i.ToString()));
+                    tela.Camadas);
                 LabelItemData texto = tela.Itens[0];
                 Assert.Equal(new object[] { 20, 5, 120, 30, "Verdana", 12f, true, true, false, true, System.Drawing.StringAlignment.Center },
                     new object[] { texto.X, texto.Y, texto.Width, texto.Height, texto.NomeFonte, texto.TamanhoFonte, texto.Negrito, texto.Italico,

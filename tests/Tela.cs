@@ -112,6 +112,12 @@ namespace EmissaoEtiquetaMilafen.Testes
             get { return Campo<List<ConfigurarEtiqueta.LabelItemData>>("_itens").OrderBy(i => i.Ordem).ToList(); }
         }
 
+        // as linhas da lista CAMADAS, como aparecem na tela
+        public string[] Camadas
+        {
+            get { return Controle<ListBox>("lstItens").Items.Cast<object>().Select(i => i.ToString()).ToArray(); }
+        }
+
         public ConfigurarEtiqueta.LabelItemData Selecionado
         {
             get { return Campo<ConfigurarEtiqueta.LabelItemData>("_itemSelecionado"); }
