@@ -220,20 +220,18 @@ namespace EmissaoEtiquetaMilafen.Testes
         {
             Tela.Rodar(tela =>
             {
+                string[] numericos = { "numLargura", "numAltura", "numColunas", "numLinhas", "numMargemEsq", "numMargemDir",
+                    "numMargemSup", "numMargemInf", "numEspacoH", "numEspacoV", "numIntensidade" };
                 tela.Controle<TextBox>("txtNomeModelo").Text = "Rascunho";
                 tela.Controle<ComboBox>("cmbTipoEtiqueta").SelectedItem = "A4";
-                foreach (string numerico in new[] { "numLargura", "numAltura", "numColunas", "numLinhas", "numMargemEsq", "numMargemDir",
-                    "numMargemSup", "numMargemInf", "numEspacoH", "numEspacoV", "numIntensidade" })
+                foreach (string numerico in numericos)
                     tela.Valor(numerico, 1);
                 tela.Clicar("btnAdicionarTexto");
 
                 tela.Clicar("btnNovoModelo");
                 Assert.Equal("", tela.Controle<TextBox>("txtNomeModelo").Text);
                 Assert.Equal("Térmica", tela.Controle<ComboBox>("cmbTipoEtiqueta").Text);
-                Assert.Equal(new decimal[] { 90, 30, 3, 10, 5, 5, 5, 5, 2, 2, 0 },
-                    new[] { "numLargura", "numAltura", "numColunas", "numLinhas", "numMargemEsq", "numMargemDir",
-                        "numMargemSup", "numMargemInf", "numEspacoH", "numEspacoV", "numIntensidade" }
-                        .Select(n => tela.Controle<NumericUpDown>(n).Value));
+                Assert.Equal(new decimal[] { 90, 30, 3, 10, 5, 5, 5, 5, 2, 2, 0 }, numericos.Select(n => tela.Controle<NumericUpDown>(n).Value));
                 Assert.Empty(tela.Itens);
                 Assert.Empty(tela.Controle<ListBox>("lstItens").Items);
                 Assert.Null(tela.Selecionado);

@@ -130,8 +130,9 @@ namespace EmissaoEtiquetaMilafen.Testes
                 {
                     Thread.Sleep(100);
                     string novo = Directory.GetFiles(pasta).Except(antes).FirstOrDefault();
-                    if (novo != null && File.ReadAllText(novo, Encoding.GetEncoding(28591)).TrimEnd().EndsWith("%%EOF"))
-                        pdf = File.ReadAllText(novo, Encoding.GetEncoding(28591));
+                    string conteudo = novo == null ? null : File.ReadAllText(novo, Encoding.GetEncoding(28591));
+                    if (conteudo != null && conteudo.TrimEnd().EndsWith("%%EOF"))
+                        pdf = conteudo;
                 }
                 Assert.NotNull(pdf);
                 MatchCollection paginas = Regex.Matches(pdf, @"/MediaBox\s*\[0 0 (\d+) (\d+)\]");
