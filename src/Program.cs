@@ -8,6 +8,8 @@ namespace EmissaoEtiquetaMilafen
         [STAThread]
         static void Main()
         {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new ConfigurarEtiqueta());
         }
     }

@@ -17,7 +17,7 @@ else
 fi
 dotnet stubs/SqlServerSubstituto/bin/Debug/net10.0/SqlServerSubstituto.dll $porta "$banco" src/Banco/EtiquetaModelo.sql &
 substituto=$!
-trap 'kill $substituto' EXIT
+trap 'kill $substituto; [ "$1" != testes ] || rm -f "$banco"' EXIT
 until (exec 3<>/dev/tcp/127.0.0.1/$porta) 2>/dev/null; do
     kill -0 $substituto
     sleep 0.2

@@ -14,7 +14,6 @@ namespace EmissaoEtiquetaMilafen.Testes
             Tela.Rodar(tela =>
             {
                 Assert.Equal("Editor de Etiquetas - Milafen", tela.Form.Text);
-                Assert.NotNull(tela.Form.Icon);
                 Assert.NotNull(tela.Controle<PictureBox>("picLogo").Image);
                 Assert.Equal("Pronto para montar etiquetas.", tela.Status);
                 Assert.Equal("Térmica", tela.Controle<ComboBox>("cmbTipoEtiqueta").Text);

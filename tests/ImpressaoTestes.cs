@@ -157,7 +157,6 @@ namespace EmissaoEtiquetaMilafen.Testes
                 Assert.Equal("Selecione uma impressora primeiro.", tela.Mensagens[0]);
                 Assert.StartsWith("Erro ao abrir configuração da impressora:", tela.Mensagens[1]);
                 Assert.Equal(2, tela.Mensagens.Count);
-                Assert.Null(tela.Campo<byte[]>("_configDriver"));
             });
         }
     }

@@ -193,9 +193,20 @@ namespace EmissaoEtiquetaMilafen.Testes
                 tela.Clicar("btnSalvarModelo");
                 int codigo = tela.Campo<int>("_codigoModeloAtual");
                 tela.Clicar("btnNovoModelo");
+                // o Novo não volta estes; só o Carregar traz de novo os salvos
+                tela.Valor("numCopias", 1);
+                tela.Controle<CheckBox>("chkVisualizarAntes").Checked = true;
+                tela.Controle<ComboBox>("cmbImpressora").SelectedIndex = -1;
                 ComboBox modelos = tela.Controle<ComboBox>("cmbModelosSalvos");
-                modelos.SelectedItem = modelos.Items.Cast<ModeloItem>().Single(m => m.Codigo == codigo);
+                modelos.SelectedIndex = -1;
 
+                tela.Clicar("btnBuscar");
+                Assert.Equal("Selecione um modelo para carregar!", tela.Mensagens.Last());
+                Assert.Equal(0, tela.Campo<int>("_codigoModeloAtual"));
+                Assert.Equal("", tela.Controle<TextBox>("txtNomeModelo").Text);
+                Assert.Equal(1, tela.Controle<NumericUpDown>("numCopias").Value);
+
+                modelos.SelectedItem = modelos.Items.Cast<ModeloItem>().Single(m => m.Codigo == codigo);
                 tela.Clicar("btnBuscar");
                 Assert.Equal("Modelo carregado com sucesso!", tela.Mensagens.Last());
                 Assert.Equal(codigo, tela.Campo<int>("_codigoModeloAtual"));

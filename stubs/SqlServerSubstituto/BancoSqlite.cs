@@ -87,8 +87,7 @@ namespace SqlServerSubstituto
                 List<ColunaTds> colunas = new List<ColunaTds>();
                 for (int i = 0; i < quantidadeColunas; i++)
                     colunas.Add(DescreverColuna(raw.sqlite3_column_name(instrucao, i).utf8_to_string(),
-                        raw.sqlite3_column_decltype(instrucao, i).utf8_to_string(),
-                        rc == raw.SQLITE_ROW ? raw.sqlite3_column_type(instrucao, i) : raw.SQLITE_NULL));
+                        raw.sqlite3_column_decltype(instrucao, i).utf8_to_string()));
                 resposta.Colunas(colunas);
                 for (; rc == raw.SQLITE_ROW; rc = raw.sqlite3_step(instrucao), linhas++)
                 {
@@ -105,12 +104,10 @@ namespace SqlServerSubstituto
             resposta.FimInstrucao(rpc, quantidadeColunas > 0, quantidadeColunas > 0 ? linhas : raw.sqlite3_total_changes(db) - alteracoesAntes);
         }
 
-        // o tipo SQL Server da coluna sai do tipo declarado no esquema; sem ele, do valor da primeira linha
-        private static ColunaTds DescreverColuna(string nome, string declarado, int tipoValor)
+        // o tipo SQL Server da coluna sai do tipo declarado no esquema; sem ele, só o CAST(SCOPE_IDENTITY() AS INT) do cadastro
+        private static ColunaTds DescreverColuna(string nome, string declarado)
         {
-            string tipo = (declarado ?? "").ToLowerInvariant();
-            if (tipo == "")
-                tipo = tipoValor == raw.SQLITE_INTEGER ? "bigint" : tipoValor == raw.SQLITE_FLOAT ? "float" : tipoValor == raw.SQLITE_BLOB ? "varbinary" : "nvarchar";
+            string tipo = (declarado ?? "bigint").ToLowerInvariant();
             Match medidas = Regex.Match(tipo, @"\((\d+)\s*(?:,\s*(\d+))?\)");
             int primeira = medidas.Success ? int.Parse(medidas.Groups[1].Value) : 0;
             int segunda = medidas.Groups[2].Success ? int.Parse(medidas.Groups[2].Value) : 0;
@@ -120,16 +117,15 @@ namespace SqlServerSubstituto
             else if (tipo.Contains("bigint")) { coluna.Tipo = RespostaTds.TipoIntN; coluna.Tamanho = 8; }
             else if (tipo.Contains("int")) { coluna.Tipo = RespostaTds.TipoIntN; coluna.Tamanho = 4; }
             else if (tipo.Contains("bit")) { coluna.Tipo = RespostaTds.TipoBitN; coluna.Tamanho = 1; }
-            else if (tipo.Contains("decimal") || tipo.Contains("numeric"))
+            else if (tipo.Contains("decimal"))
             {
                 coluna.Tipo = RespostaTds.TipoDecimalN;
-                coluna.Precisao = (byte)(primeira > 0 ? primeira : 18);
+                coluna.Precisao = (byte)primeira;
                 coluna.Escala = (byte)segunda;
             }
             else if (tipo.Contains("real")) { coluna.Tipo = RespostaTds.TipoFltN; coluna.Tamanho = 4; }
-            else if (tipo.Contains("float") || tipo.Contains("double")) { coluna.Tipo = RespostaTds.TipoFltN; coluna.Tamanho = 8; }
             else if (tipo.Contains("datetime")) { coluna.Tipo = RespostaTds.TipoDateTimeN; coluna.Tamanho = 8; }
-            else if (tipo.Contains("binary") || tipo.Contains("blob")) { coluna.Tipo = RespostaTds.TipoVarBinary; coluna.Tamanho = primeira > 0 ? primeira : 0xFFFF; }
+            else if (tipo.Contains("binary")) { coluna.Tipo = RespostaTds.TipoVarBinary; coluna.Tamanho = primeira > 0 ? primeira : 0xFFFF; }
             else { coluna.Tipo = RespostaTds.TipoNVarChar; coluna.Tamanho = primeira > 0 ? primeira * 2 : 0xFFFF; }
             return coluna;
         }

@@ -8,7 +8,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using Microsoft.Data.Sqlite;
 
 namespace SqlServerSubstituto
 {

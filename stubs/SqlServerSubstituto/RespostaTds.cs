@@ -28,7 +28,6 @@ namespace SqlServerSubstituto
         public const byte TipoDecimalN = 0x6A;
         public const byte TipoNumericN = 0x6C;
         public const byte TipoFltN = 0x6D;
-        public const byte TipoNText = 0x63;
         public const byte TipoDateTimeN = 0x6F;
         public const byte TipoVarBinary = 0xA5;
         public const byte TipoNVarChar = 0xE7;

@@ -91,10 +91,9 @@ namespace SqlServerSubstituto
 
         private void ExecutarRpc(LeitorTds leitor, BancoSqlite banco, RespostaTds resposta)
         {
-            int tamanhoNome = leitor.UShort();
-            string procedimento = tamanhoNome == 0xFFFF ? "#" + leitor.UShort() : leitor.Texto(tamanhoNome);
-            if (procedimento != "#" + ProcExecutarSql && !procedimento.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
-                throw new NotSupportedException("Procedimento '" + procedimento + "' não suportado.");
+            // o cliente chama o sp_executesql pelo número (0xFFFF e o número do procedimento)
+            if (leitor.UShort() != 0xFFFF || leitor.UShort() != ProcExecutarSql)
+                throw new NotSupportedException("Procedimento não suportado.");
             leitor.UShort();
 
             // sp_executesql: o comando, a declaração dos parâmetros e os parâmetros com nome
@@ -221,11 +220,10 @@ namespace SqlServerSubstituto
                     tamanho = Byte();
                     if (tamanho == 0) return null;
                     byte[] inteiro = Bytes(tamanho);
-                    return tamanho == 1 ? inteiro[0] : tamanho == 2 ? BitConverter.ToInt16(inteiro, 0) : tamanho == 4 ? BitConverter.ToInt32(inteiro, 0) : (object)BitConverter.ToInt64(inteiro, 0);
+                    return tamanho == 1 ? inteiro[0] : (object)BitConverter.ToInt32(inteiro, 0);
                 case RespostaTds.TipoBitN:
                     Byte();
                     return Byte() == 0 ? null : (object)(Byte() != 0);
-                case RespostaTds.TipoDecimalN:
                 case RespostaTds.TipoNumericN:
                     Byte();
                     Byte();
@@ -240,7 +238,7 @@ namespace SqlServerSubstituto
                     Byte();
                     tamanho = Byte();
                     if (tamanho == 0) return null;
-                    return tamanho == 4 ? BitConverter.ToSingle(Bytes(4), 0) : (object)BitConverter.ToDouble(Bytes(8), 0);
+                    return BitConverter.ToSingle(Bytes(4), 0);
                 case RespostaTds.TipoNVarChar:
                 case RespostaTds.TipoVarBinary:
                     int maximo = UShort();
@@ -248,11 +246,6 @@ namespace SqlServerSubstituto
                     byte[] conteudo = maximo == 0xFFFF ? Plp() : Curto();
                     if (conteudo == null) return null;
                     return tipo == RespostaTds.TipoNVarChar ? Encoding.Unicode.GetString(conteudo) : (object)conteudo;
-                case RespostaTds.TipoNText:
-                    Int();
-                    Bytes(5);
-                    tamanho = Int();
-                    return tamanho == -1 ? null : Encoding.Unicode.GetString(Bytes(tamanho));
                 default:
                     throw new NotSupportedException("Tipo TDS 0x" + tipo.ToString("X2") + " não suportado.");
             }
