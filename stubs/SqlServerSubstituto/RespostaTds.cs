@@ -167,8 +167,7 @@ namespace SqlServerSubstituto
                     break;
                 case TipoFltN:
                     escritor.Write((byte)coluna.Tamanho);
-                    if (coluna.Tamanho == 4) escritor.Write((float)Convert.ToDouble(valor));
-                    else escritor.Write(Convert.ToDouble(valor));
+                    escritor.Write((float)Convert.ToDouble(valor));
                     break;
                 case TipoDecimalN:
                     Decimal(coluna, Convert.ToDecimal(valor, CultureInfo.InvariantCulture));
