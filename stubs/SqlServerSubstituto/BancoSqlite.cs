@@ -104,10 +104,10 @@ namespace SqlServerSubstituto
             resposta.FimInstrucao(rpc, quantidadeColunas > 0, quantidadeColunas > 0 ? linhas : raw.sqlite3_total_changes(db) - alteracoesAntes);
         }
 
-        // o tipo SQL Server da coluna sai do tipo declarado no esquema; sem ele, só o CAST(SCOPE_IDENTITY() AS INT) do cadastro
+        // o tipo SQL Server da coluna sai do tipo declarado no esquema
         private static ColunaTds DescreverColuna(string nome, string declarado)
         {
-            string tipo = (declarado ?? "bigint").ToLowerInvariant();
+            string tipo = (declarado ?? "").ToLowerInvariant();
             Match medidas = Regex.Match(tipo, @"\((\d+)\s*(?:,\s*(\d+))?\)");
             int primeira = medidas.Success ? int.Parse(medidas.Groups[1].Value) : 0;
             int segunda = medidas.Groups[2].Success ? int.Parse(medidas.Groups[2].Value) : 0;
