@@ -114,7 +114,6 @@ namespace SqlServerSubstituto
 
             ColunaTds coluna = new ColunaTds { Nome = nome };
             if (tipo.Contains("tinyint")) { coluna.Tipo = RespostaTds.TipoIntN; coluna.Tamanho = 1; }
-            else if (tipo.Contains("bigint")) { coluna.Tipo = RespostaTds.TipoIntN; coluna.Tamanho = 8; }
             else if (tipo.Contains("int")) { coluna.Tipo = RespostaTds.TipoIntN; coluna.Tamanho = 4; }
             else if (tipo.Contains("bit")) { coluna.Tipo = RespostaTds.TipoBitN; coluna.Tamanho = 1; }
             else if (tipo.Contains("decimal"))
