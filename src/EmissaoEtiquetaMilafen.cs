@@ -23,6 +23,8 @@ namespace EmissaoEtiquetaMilafen
         private static readonly Color CorBorda = Color.FromArgb(214, 219, 227);
         private static readonly Color CorPonto = Color.FromArgb(201, 209, 218);
         private static readonly Color CorAbaInativa = Color.FromArgb(59, 69, 82);
+        private static readonly Font FonteAbaAtiva = new Font("Segoe UI Semibold", 9F, FontStyle.Bold);
+        private static readonly Font FonteAbaInativa = new Font("Segoe UI Semibold", 9F, FontStyle.Regular);
 
         private static readonly string[] NomesIntensidade = { "Normal", "Leve", "Média", "Forte" };
 

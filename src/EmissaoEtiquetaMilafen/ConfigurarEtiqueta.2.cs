@@ -656,7 +656,7 @@ namespace EmissaoEtiquetaMilafen
         {
             botao.BackColor = ativa ? Color.White : CorFundo;
             botao.ForeColor = ativa ? CorIndigo : CorAbaInativa;
-            botao.Font = new Font("Segoe UI Semibold", 9F, ativa ? FontStyle.Bold : FontStyle.Regular);
+            botao.Font = ativa ? FonteAbaAtiva : FonteAbaInativa;
             botao.FlatAppearance.MouseOverBackColor = ativa ? Color.White : Color.FromArgb(228, 232, 238);
         }
     }
