@@ -82,11 +82,11 @@ namespace EmissaoEtiquetaMilafen
             {
                 decimal alvo = Math.Max(numIntensidade.Minimum, Math.Min(numIntensidade.Maximum, valor));
                 if (numIntensidade.Value != alvo) numIntensidade.Value = alvo;
-                else numIntensidade_ValueChanged_Layout(null, EventArgs.Empty);
+                else numIntensidade_ValueChanged(null, EventArgs.Empty);
             }
         }
 
-        private void numIntensidade_ValueChanged_Layout(object sender, EventArgs e)
+        private void numIntensidade_ValueChanged(object sender, EventArgs e)
         {
             int valor = (int)numIntensidade.Value;
             _sincronizandoIntensidade = true;

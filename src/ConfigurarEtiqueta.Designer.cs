@@ -50,7 +50,7 @@ namespace EmissaoEtiquetaMilafen
             this.lblChipMedidas = new System.Windows.Forms.Label();
             this.lblChipGrade = new System.Windows.Forms.Label();
             this.lblDicaArrastar = new System.Windows.Forms.Label();
-            this.groupBoxPreview = new System.Windows.Forms.Panel();
+            this.pnlAreaPreview = new System.Windows.Forms.Panel();
             this.pnlEtiqueta = new System.Windows.Forms.Panel();
             this.lblInfoPreview = new System.Windows.Forms.Label();
             this.panelDireito = new System.Windows.Forms.Panel();
@@ -146,7 +146,7 @@ namespace EmissaoEtiquetaMilafen
             this.panelCentro.SuspendLayout();
             this.pnlCanvas.SuspendLayout();
             this.pnlToolbar.SuspendLayout();
-            this.groupBoxPreview.SuspendLayout();
+            this.pnlAreaPreview.SuspendLayout();
             this.pnlEtiqueta.SuspendLayout();
             this.panelDireito.SuspendLayout();
             this.pnlAbasFundo.SuspendLayout();
@@ -674,7 +674,7 @@ namespace EmissaoEtiquetaMilafen
             // 
             // pnlCanvas
             // 
-            this.pnlCanvas.Controls.Add(this.groupBoxPreview);
+            this.pnlCanvas.Controls.Add(this.pnlAreaPreview);
             this.pnlCanvas.Name = "pnlCanvas";
             this.pnlCanvas.BackColor = System.Drawing.Color.FromArgb(244, 246, 248);
             this.pnlCanvas.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -734,14 +734,14 @@ namespace EmissaoEtiquetaMilafen
             this.lblDicaArrastar.ForeColor = System.Drawing.Color.FromArgb(90, 98, 117);
             this.lblDicaArrastar.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             // 
-            // groupBoxPreview
+            // pnlAreaPreview
             // 
-            this.groupBoxPreview.Controls.Add(this.pnlEtiqueta);
-            this.groupBoxPreview.Name = "groupBoxPreview";
-            this.groupBoxPreview.BackColor = System.Drawing.Color.FromArgb(244, 246, 248);
-            this.groupBoxPreview.Location = new System.Drawing.Point(58, 11);
-            this.groupBoxPreview.Size = new System.Drawing.Size(640, 608);
-            this.groupBoxPreview.Paint += new System.Windows.Forms.PaintEventHandler(this.PintarPontilhado);
+            this.pnlAreaPreview.Controls.Add(this.pnlEtiqueta);
+            this.pnlAreaPreview.Name = "pnlAreaPreview";
+            this.pnlAreaPreview.BackColor = System.Drawing.Color.FromArgb(244, 246, 248);
+            this.pnlAreaPreview.Location = new System.Drawing.Point(58, 11);
+            this.pnlAreaPreview.Size = new System.Drawing.Size(640, 608);
+            this.pnlAreaPreview.Paint += new System.Windows.Forms.PaintEventHandler(this.PintarPontilhado);
             // 
             // pnlEtiqueta
             // 
@@ -1873,7 +1873,7 @@ namespace EmissaoEtiquetaMilafen
             0,
             0,
             0});
-            this.numIntensidade.ValueChanged += new System.EventHandler(this.numIntensidade_ValueChanged_Layout);
+            this.numIntensidade.ValueChanged += new System.EventHandler(this.numIntensidade_ValueChanged);
             // 
             // lblIntensidadeAjuda
             // 
@@ -1999,7 +1999,7 @@ namespace EmissaoEtiquetaMilafen
             this.Text = "Editor de Etiquetas - Milafen";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.FormLayout_Load);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.ConfigurarEtiqueta_Load);
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numItemX)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numItemY)).EndInit();
@@ -2028,8 +2028,8 @@ namespace EmissaoEtiquetaMilafen
             this.pnlCanvas.PerformLayout();
             this.pnlToolbar.ResumeLayout(false);
             this.pnlToolbar.PerformLayout();
-            this.groupBoxPreview.ResumeLayout(false);
-            this.groupBoxPreview.PerformLayout();
+            this.pnlAreaPreview.ResumeLayout(false);
+            this.pnlAreaPreview.PerformLayout();
             this.pnlEtiqueta.ResumeLayout(false);
             this.pnlEtiqueta.PerformLayout();
             this.panelDireito.ResumeLayout(false);

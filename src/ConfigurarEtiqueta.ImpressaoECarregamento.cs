@@ -117,8 +117,8 @@ namespace EmissaoEtiquetaMilafen
 
         private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            int larguraEtiqueta = (int)numColunas.Value;
-            int alturaEtiqueta = (int)numLinhas.Value;
+            int colunas = (int)numColunas.Value;
+            int linhas = (int)numLinhas.Value;
             int widthPrinter = MmToPrinterUnit(numLargura.Value);
             int heightPrinter = MmToPrinterUnit(numAltura.Value);
             int spacingXPrinter = MmToPrinterUnit(numEspacoH.Value);
@@ -133,10 +133,10 @@ namespace EmissaoEtiquetaMilafen
             e.Graphics.PixelOffsetMode = PixelOffsetMode.None;
 
             int posY = offsetYPrinter + extraOffsetY;
-            for (int linha = 0; linha < alturaEtiqueta; linha++)
+            for (int linha = 0; linha < linhas; linha++)
             {
                 int posX = offsetXPrinter + extraOffsetX;
-                for (int coluna = 0; coluna < larguraEtiqueta; coluna++)
+                for (int coluna = 0; coluna < colunas; coluna++)
                 {
                     Rectangle areaEtiqueta = new Rectangle(posX, posY, widthPrinter, heightPrinter);
                     foreach (var item in _itens.Where(x => x.Visivel).OrderBy(x => x.Ordem))
@@ -262,8 +262,8 @@ namespace EmissaoEtiquetaMilafen
 
         private void AplicarPapelPersonalizado()
         {
-            int larguraEtiqueta = (int)numColunas.Value;
-            int alturaEtiqueta = (int)numLinhas.Value;
+            int colunas = (int)numColunas.Value;
+            int linhas = (int)numLinhas.Value;
             int widthPrinter = MmToPrinterUnit(numLargura.Value);
             int heightPrinter = MmToPrinterUnit(numAltura.Value);
             int spacingXPrinter = MmToPrinterUnit(numEspacoH.Value);
@@ -273,8 +273,8 @@ namespace EmissaoEtiquetaMilafen
             int margemSupPrinter = MmToPrinterUnit(numMargemSup.Value);
             int margemInfPrinter = MmToPrinterUnit(numMargemInf.Value);
 
-            int totalWidth = larguraEtiqueta * widthPrinter + (larguraEtiqueta - 1) * spacingXPrinter + margemEsqPrinter + margemDirPrinter;
-            int totalHeight = alturaEtiqueta * heightPrinter + (alturaEtiqueta - 1) * spacingYPrinter + margemSupPrinter + margemInfPrinter;
+            int totalWidth = colunas * widthPrinter + (colunas - 1) * spacingXPrinter + margemEsqPrinter + margemDirPrinter;
+            int totalHeight = linhas * heightPrinter + (linhas - 1) * spacingYPrinter + margemSupPrinter + margemInfPrinter;
 
             System.Drawing.Printing.PaperSize papel = new System.Drawing.Printing.PaperSize("EtiquetaPersonalizada", totalWidth, totalHeight);
             _printDocument.DefaultPageSettings.PaperSize = papel;
@@ -557,11 +557,11 @@ namespace EmissaoEtiquetaMilafen
         private void FormLayout_Load(object sender, EventArgs e)
         {
             AtivarDoubleBuffer(pnlCanvas);
-            AtivarDoubleBuffer(groupBoxPreview);
+            AtivarDoubleBuffer(pnlAreaPreview);
             AtivarDoubleBuffer(pnlPreviaFolha);
             AjustarAreaPreview();
             SelecionarAba(0);
-            numIntensidade_ValueChanged_Layout(null, EventArgs.Empty);
+            numIntensidade_ValueChanged(null, EventArgs.Empty);
             AtualizarResumoEtiqueta(null, EventArgs.Empty);
             AtualizarStatusDriver(null, EventArgs.Empty);
             AtualizarEstiloToggle(null, EventArgs.Empty);
@@ -589,8 +589,8 @@ namespace EmissaoEtiquetaMilafen
             larguraPreview = Math.Max(200, Math.Min(larguraPreview, pnlCanvas.ClientSize.Width));
             alturaPreview = Math.Max(150, Math.Min(alturaPreview, pnlCanvas.ClientSize.Height));
 
-            groupBoxPreview.Size = new Size(larguraPreview, alturaPreview);
-            groupBoxPreview.Location = new Point(Math.Max(0, (pnlCanvas.ClientSize.Width - larguraPreview) / 2), Math.Max(0, (pnlCanvas.ClientSize.Height - alturaPreview) / 2));
+            pnlAreaPreview.Size = new Size(larguraPreview, alturaPreview);
+            pnlAreaPreview.Location = new Point(Math.Max(0, (pnlCanvas.ClientSize.Width - larguraPreview) / 2), Math.Max(0, (pnlCanvas.ClientSize.Height - alturaPreview) / 2));
             pnlCanvas.Invalidate();
         }
 
@@ -604,10 +604,10 @@ namespace EmissaoEtiquetaMilafen
             Control controle = (Control)sender;
             int offsetX = 0;
             int offsetY = 0;
-            if (controle == groupBoxPreview)
+            if (controle == pnlAreaPreview)
             {
-                offsetX = groupBoxPreview.Left % 16;
-                offsetY = groupBoxPreview.Top % 16;
+                offsetX = pnlAreaPreview.Left % 16;
+                offsetY = pnlAreaPreview.Top % 16;
             }
 
             Rectangle area = e.ClipRectangle;

@@ -68,7 +68,7 @@ namespace EmissaoEtiquetaMilafen
         private Label lblChipMedidas;
         private Label lblChipGrade;
         private Label lblDicaArrastar;
-        private Panel groupBoxPreview;
+        private Panel pnlAreaPreview;
         private Panel pnlEtiqueta;
         private Label lblInfoPreview;
         private Panel panelDireito;
@@ -185,7 +185,7 @@ namespace EmissaoEtiquetaMilafen
             CarregarModelosDisponiveis();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void ConfigurarEtiqueta_Load(object sender, EventArgs e)
         {
             InicializarTela();
         }
@@ -282,15 +282,15 @@ namespace EmissaoEtiquetaMilafen
             int larguraVisual = Math.Max(120, largura * 4);
             int alturaVisual = Math.Max(60, altura * 4);
 
-            if (larguraVisual > groupBoxPreview.Width - 40)
-                larguraVisual = groupBoxPreview.Width - 40;
+            if (larguraVisual > pnlAreaPreview.Width - 40)
+                larguraVisual = pnlAreaPreview.Width - 40;
 
-            if (alturaVisual > groupBoxPreview.Height - 60)
-                alturaVisual = groupBoxPreview.Height - 60;
+            if (alturaVisual > pnlAreaPreview.Height - 60)
+                alturaVisual = pnlAreaPreview.Height - 60;
 
             pnlEtiqueta.Size = new Size(larguraVisual, alturaVisual);
-            pnlEtiqueta.Left = Math.Max(10, (groupBoxPreview.ClientSize.Width - pnlEtiqueta.Width) / 2);
-            pnlEtiqueta.Top = Math.Max(25, (groupBoxPreview.ClientSize.Height - pnlEtiqueta.Height) / 2);
+            pnlEtiqueta.Left = Math.Max(10, (pnlAreaPreview.ClientSize.Width - pnlEtiqueta.Width) / 2);
+            pnlEtiqueta.Top = Math.Max(25, (pnlAreaPreview.ClientSize.Height - pnlEtiqueta.Height) / 2);
 
             lblInfoPreview.Visible = _itens.Count == 0;
             pnlEtiqueta.Invalidate();

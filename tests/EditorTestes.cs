@@ -206,7 +206,7 @@ namespace EmissaoEtiquetaMilafen.Testes
                 tela.Valor("numAltura", 10);
                 Assert.Equal(new Size(120, 60), tela.Controle<Panel>("pnlEtiqueta").Size);
                 tela.Valor("numLargura", 2000);
-                Assert.Equal(tela.Controle<Panel>("groupBoxPreview").Width - 40, tela.Controle<Panel>("pnlEtiqueta").Width);
+                Assert.Equal(tela.Controle<Panel>("pnlAreaPreview").Width - 40, tela.Controle<Panel>("pnlEtiqueta").Width);
 
                 tela.Clicar("btnAbaImpressao");
                 Assert.True(tela.Controle<Panel>("pnlAbaImpressao").Visible);
