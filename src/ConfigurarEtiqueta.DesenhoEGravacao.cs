@@ -44,7 +44,7 @@ namespace EmissaoEtiquetaMilafen
                 e.Graphics.DrawRectangle(borda, 0, 0, pnlEtiqueta.Width - 1, pnlEtiqueta.Height - 1);
 
             foreach (LabelItemData item in _itens.Where(x => x.Visivel).OrderBy(x => x.Ordem))
-                DesenharItem(e.Graphics, item, (object)item == (object)_itemSelecionado);
+                DesenharItem(e.Graphics, item, item == _itemSelecionado);
 
             lblInfoPreview.Visible = _itens.Count == 0;
         }

@@ -102,8 +102,8 @@ namespace EmissaoEtiquetaMilafen
                 IntPtr configSaida = Marshal.AllocHGlobal(tamanho);
                 try
                 {
-                    int resultado = DocumentProperties(this.Handle, IntPtr.Zero, impressora, configSaida, configEntrada, 14);
-                    if (resultado != 1) return null;
+                    int resultado = DocumentProperties(this.Handle, IntPtr.Zero, impressora, configSaida, configEntrada, DM_IN_BUFFER | DM_IN_PROMPT | DM_OUT_BUFFER);
+                    if (resultado != IDOK) return null;
                     byte[] buffer = new byte[tamanho]; Marshal.Copy(configSaida, buffer, 0, tamanho); return buffer;
                 }
                 finally { Marshal.FreeHGlobal(configSaida); }
@@ -125,17 +125,15 @@ namespace EmissaoEtiquetaMilafen
             int spacingYPrinter = MmToPrinterUnit(numEspacoV.Value);
             int offsetXPrinter = MmToPrinterUnit(numMargemEsq.Value);
             int offsetYPrinter = MmToPrinterUnit(numMargemSup.Value);
-            int extraOffsetX = 0;
-            int extraOffsetY = 0;
 
             e.Graphics.SmoothingMode = SmoothingMode.None;
             e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit;
             e.Graphics.PixelOffsetMode = PixelOffsetMode.None;
 
-            int posY = offsetYPrinter + extraOffsetY;
+            int posY = offsetYPrinter;
             for (int linha = 0; linha < linhas; linha++)
             {
-                int posX = offsetXPrinter + extraOffsetX;
+                int posX = offsetXPrinter;
                 for (int coluna = 0; coluna < colunas; coluna++)
                 {
                     Rectangle areaEtiqueta = new Rectangle(posX, posY, widthPrinter, heightPrinter);
